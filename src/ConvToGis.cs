@@ -184,9 +184,9 @@ namespace ConvToGis
                     File.Delete(Path.Combine(m_strOutPath, m_listBoxGisFile.CheckedItems[i].ToString()));
                 }
 
-                if (File.Exists(strAtlasFile))
+                if (File.Exists(Path.Combine(m_strOutPath, strAtlasFile)))
                 {
-                    File.Delete(strAtlasFile);
+                    File.Delete(Path.Combine(m_strOutPath, strAtlasFile));
                 }
 
                 // Rebuilds the atlas, zip and list from the remaining maps without converting
