@@ -71,6 +71,7 @@ namespace ConvToGis
             {
                 MessageBox.Show("GTK not found");
                 Close();
+                return;
             }
             AxGisProperty.mapSetMapAccessLanguage(2);
             AxMapDataConversion.cMapView = m_axcMapView.C_CONTAINER;
@@ -379,7 +380,10 @@ namespace ConvToGis
                 {
                     File.Delete(strName);
                 }
-                Directory.Delete(Path.Combine(m_strOutPath, "LOG"), true);
+                if (Directory.Exists(Path.Combine(m_strOutPath, "LOG")))
+                {
+                    Directory.Delete(Path.Combine(m_strOutPath, "LOG"), true);
+                }
 
                 if (File.Exists(strGisZipFile))
                 {

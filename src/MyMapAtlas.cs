@@ -34,12 +34,17 @@ namespace ConvToGis
                 m_axMapAtlas.CreateAtlas(strAtlasName, "AreaList.rsc", TxAtlsType.ATLASPRE);
 
 
-            // The search is recursive, so map files in subfolders are added too.
-            foreach (var strFile in MyParseFolder.GetFilesFromPathToMask(_strPath, _strMask))
-                m_axMapAtlas.AddItem(strFile);
-
-            // Reached only if no call above throws; an exception leaves the atlas open.
-            m_axMapAtlas.CloseAtlas();
+            try
+            {
+                // The search is recursive, so map files in subfolders are added too.
+                foreach (var strFile in MyParseFolder.GetFilesFromPathToMask(_strPath, _strMask))
+                    m_axMapAtlas.AddItem(strFile);
+            }
+            finally
+            {
+                // Closed even when the search or AddItem throws, so the atlas is not left open.
+                m_axMapAtlas.CloseAtlas();
+            }
         }
     }
 }

@@ -176,6 +176,17 @@ namespace ConvToGisTests
             Assert.Equal(new[] { Path.Combine(m_outPath, "b.sit") }, Atlas);
             Assert.Equal(new[] { "altlas.atl", "b.sit" }, Zipped());
             Assert.Equal("b.sit", GisList.Items[0]);
+
+            // The LOG folder is gone already: the folder is cleaned and zipped all the same.
+            Pump(() => m_dialogs.Count == 2);
+            Exception error = null;
+            var clean = (AsyncCallback)Delegate.CreateDelegate(typeof(AsyncCallback), m_form, "ClbCleanGisFolder");
+            ConvToGis.MyParseFolder.ParseFolder(m_outPath, "*.log", result =>
+            {
+                try { clean(result); } catch (Exception e) { error = e; }
+            });
+            Pump(() => m_dialogs.Count == 3 || error != null);
+            Assert.Null(error);
         }
 
         [Fact]
