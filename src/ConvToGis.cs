@@ -167,7 +167,7 @@ namespace ConvToGis
             if (lstFiles.Count > 0)
             {
                 MyLoadS57ToMap convert = new MyLoadS57ToMap(AxMapDataConversion);
-                convert.LoadS57ToMapProgress += UpDateConvertProgress;
+                convert.LoadS57ToMapProgress += UpdateConvertProgress;
 
                 convert.LoadS57ToMap(lstFiles, m_strOutPath, ClbConvert);
             }
@@ -249,13 +249,13 @@ namespace ConvToGis
             }
         }
 
-        private void UpDateConvertProgress(int _nProgress, string _strPath)
+        private void UpdateConvertProgress(int _nProgress, string _strPath)
         {
             if (InvokeRequired)
             {
                 // The progress event may come from another thread, so the call is marshalled onto
                 // the UI thread.
-                Invoke(new MyLoadS57ToMap.dgtLoadS57ToMapProgress(UpDateConvertProgress), _nProgress, _strPath);
+                Invoke(new MyLoadS57ToMap.dgtLoadS57ToMapProgress(UpdateConvertProgress), _nProgress, _strPath);
             }
             else
             {
@@ -394,7 +394,7 @@ namespace ConvToGis
                 ZipFile.CreateFromDirectory(m_strOutPath, strGisZipFile);
 
                 // Resets the bar and shows the zip path in the status label.
-                UpDateConvertProgress(0, strGisZipFile);
+                UpdateConvertProgress(0, strGisZipFile);
 
                 // The shown folder text is fixed. Keep it in step with strGisZipFile.
                 MessageBox.Show(String.Format("Создан файл:\n Мои Документы\\ConvToGis\\{0}",
