@@ -32,7 +32,7 @@ namespace ConvToGis
         private System.Windows.Forms.ToolStripLabel m_labelPathInFile;
         private System.Windows.Forms.ToolStripLabel m_labelPathGisFile;
         private System.Windows.Forms.ToolStripProgressBar m_progressBar;
-        private System.Windows.Forms.ToolStripStatusLabel m_strFile;
+        private System.Windows.Forms.ToolStripStatusLabel m_labelFile;
         private AxaxGisToolKit.AxaxMapAtlas AxMapAtlas;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
@@ -90,7 +90,7 @@ namespace ConvToGis
             toolStripMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
             m_statusMain = new System.Windows.Forms.StatusStrip();
             m_progressBar = new System.Windows.Forms.ToolStripProgressBar();
-            m_strFile = new System.Windows.Forms.ToolStripStatusLabel();
+            m_labelFile = new System.Windows.Forms.ToolStripStatusLabel();
             tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             toolStrip4 = new System.Windows.Forms.ToolStrip();
             m_labelPathInFile = new System.Windows.Forms.ToolStripLabel();
@@ -253,7 +253,7 @@ namespace ConvToGis
             // m_statusMain
             // 
             m_statusMain.ImageScalingSize = new System.Drawing.Size(20, 20);
-            m_statusMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { m_progressBar, m_strFile });
+            m_statusMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { m_progressBar, m_labelFile });
             m_statusMain.Location = new System.Drawing.Point(0, 414);
             m_statusMain.Name = "m_statusMain";
             m_statusMain.Size = new System.Drawing.Size(836, 22);
@@ -265,11 +265,11 @@ namespace ConvToGis
             m_progressBar.Name = "m_progressBar";
             m_progressBar.Size = new System.Drawing.Size(64, 16);
             // 
-            // m_strFile
+            // m_labelFile
             // 
-            m_strFile.Name = "m_strFile";
-            m_strFile.Size = new System.Drawing.Size(16, 17);
-            m_strFile.Text = "...";
+            m_labelFile.Name = "m_labelFile";
+            m_labelFile.Size = new System.Drawing.Size(16, 17);
+            m_labelFile.Text = "...";
             // 
             // tableLayoutPanel1
             // 

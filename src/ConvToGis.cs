@@ -260,7 +260,7 @@ namespace ConvToGis
             else
             {
                 m_progressBar.Value = _nProgress;
-                m_strFile.Text = _strPath;
+                m_labelFile.Text = _strPath;
             }
         }
 
